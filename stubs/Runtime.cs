@@ -190,8 +190,10 @@ namespace Java.Interop {
 		/// </summary>
 		object? Invoke (string encodedMember, global::Java.Lang.Object self, JniArgumentValue* parameters, bool nonvirtual = false)
 		{
-			var bound = members.JniPeerType.Class;
-			bound.Find (encodedMember);
+			var method = members.JniPeerType.Class.Find (encodedMember);
+			var target = (JavaObject) JavaVM.Deref (self.Handle)!;
+			if (!nonvirtual && self.GetType () == members.ManagedPeerType)
+				method = target.Class.Find (encodedMember);
 			var kinds = ParameterKinds (encodedMember);
 			var args = new object?[kinds.Length];
 			for (int n = 0; n < kinds.Length; n++)
@@ -200,8 +202,7 @@ namespace Java.Interop {
 					'I' => parameters [n].i,
 					_ => JavaVM.Deref (parameters [n].l),
 				};
-			var virtualCall = !nonvirtual && self.GetType () == members.ManagedPeerType;
-			return JavaVM.Call ((JavaObject) JavaVM.Deref (self.Handle)!, virtualCall ? null : bound, encodedMember, args);
+			return method (target, args);
 		}
 
 		/// <summary>One letter a parameter of "name.(params)return": Z, I or L.</summary>
