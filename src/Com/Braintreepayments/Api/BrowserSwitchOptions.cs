@@ -27,8 +27,9 @@ namespace Com.Braintreepayments.Api {
 
 		/// <summary>
 		/// ThresholdClass and ThresholdType tell the invoke helpers which type declares these
-		/// members. Calls on an exact BrowserSwitchOptions go straight to the Java method, while a
-		/// managed subclass gets virtual dispatch so its overrides run.
+		/// members. Calls on an exact BrowserSwitchOptions dispatch virtually, while a managed
+		/// subclass goes straight to this class's Java method, so an override that calls base
+		/// gets the Java value instead of calling itself again.
 		/// </summary>
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
 		protected override IntPtr ThresholdClass {

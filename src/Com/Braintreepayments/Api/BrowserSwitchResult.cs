@@ -22,8 +22,8 @@ namespace Com.Braintreepayments.Api {
 		}
 
 		/// <summary>
-		/// ThresholdClass and ThresholdType let the invoke helpers call Java directly for an exact
-		/// BrowserSwitchResult and dispatch virtually for a managed subclass.
+		/// ThresholdClass and ThresholdType let the invoke helpers dispatch virtually for an exact
+		/// BrowserSwitchResult and call this class's Java method directly for a managed subclass.
 		/// </summary>
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
 		protected override IntPtr ThresholdClass {
