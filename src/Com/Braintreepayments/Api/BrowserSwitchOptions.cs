@@ -84,8 +84,7 @@ namespace Com.Braintreepayments.Api {
 				// exactly.
 				const string __id = "isLaunchAsNewTask.()Z";
 				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 				} finally {
 				}
 			}
@@ -143,8 +142,7 @@ namespace Com.Braintreepayments.Api {
 			get {
 				const string __id = "getRequestCode.()I";
 				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 				} finally {
 				}
 			}
@@ -281,8 +279,7 @@ namespace Com.Braintreepayments.Api {
 			// A Java null argument arrives as a zero handle and becomes null here. The caller
 			// keeps ownership of the reference.
 			var metadata = global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (native_metadata, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.InvokeMetadata (metadata));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.InvokeMetadata (metadata));
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='metadata' and count(parameter)=1 and parameter[1][@type='org.json.JSONObject']]"
@@ -293,7 +290,7 @@ namespace Com.Braintreepayments.Api {
 			try {
 				var __args = stackalloc JniArgumentValue [1];
 				// A null argument is passed as a zero handle, which Java sees as null.
-				__args [0] = new JniArgumentValue (p0 is null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue (p0 is null ? IntPtr.Zero : p0.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Braintreepayments.Api.BrowserSwitchOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -347,8 +344,7 @@ namespace Com.Braintreepayments.Api {
 			// A managed copy of the Java string. The reference still belongs to the caller, so
 			// nothing is deleted here.
 			var returnUrlScheme = JNIEnv.GetString (native_returnUrlScheme, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.InvokeReturnUrlScheme (returnUrlScheme));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.InvokeReturnUrlScheme (returnUrlScheme));
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='returnUrlScheme' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
@@ -385,8 +381,7 @@ namespace Com.Braintreepayments.Api {
 			// A Java null arrives as a zero handle and becomes a null url. The reference is not
 			// taken over.
 			var url = global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (native_url, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.InvokeUrl (url));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.InvokeUrl (url));
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='url' and count(parameter)=1 and parameter[1][@type='android.net.Uri']]"
@@ -397,7 +392,7 @@ namespace Com.Braintreepayments.Api {
 			try {
 				var __args = stackalloc JniArgumentValue [1];
 				// A null Uri is sent as a zero handle, that is Java null.
-				__args [0] = new JniArgumentValue (p0 is null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue (p0 is null ? IntPtr.Zero : p0.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Braintreepayments.Api.BrowserSwitchOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {

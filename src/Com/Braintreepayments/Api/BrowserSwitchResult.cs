@@ -99,8 +99,7 @@ namespace Com.Braintreepayments.Api {
 				// access, not cached.
 				const string __id = "getRequestCode.()I";
 				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 				} finally {
 				}
 			}
@@ -184,8 +183,7 @@ namespace Com.Braintreepayments.Api {
 				// Java class defines.
 				const string __id = "getStatus.()I";
 				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 				} finally {
 				}
 			}
