@@ -245,7 +245,7 @@ namespace Com.Braintreepayments.Api {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='launchAsNewTask' and count(parameter)=1 and parameter[1][@type='boolean']]"
 		[global::Android.Runtime.Register ("launchAsNewTask", "(Z)Lcom/braintreepayments/api/BrowserSwitchOptions;", "GetLaunchAsNewTask_ZHandler")]
-		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? LaunchAsNewTask (bool p0)
+		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? LaunchAsNewTask (bool launchAsNewTask)
 		{
 			// "(Z)" takes one boolean. The return type is this class, so calls can be chained.
 			const string __id = "launchAsNewTask.(Z)Lcom/braintreepayments/api/BrowserSwitchOptions;";
@@ -253,7 +253,7 @@ namespace Com.Braintreepayments.Api {
 				// One argument slot on the stack, with no heap allocation per call. This is why
 				// the method is marked unsafe.
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (p0);
+				__args [0] = new JniArgumentValue (launchAsNewTask);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Braintreepayments.Api.BrowserSwitchOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -284,19 +284,19 @@ namespace Com.Braintreepayments.Api {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='metadata' and count(parameter)=1 and parameter[1][@type='org.json.JSONObject']]"
 		[global::Android.Runtime.Register ("metadata", "(Lorg/json/JSONObject;)Lcom/braintreepayments/api/BrowserSwitchOptions;", "GetInvokeMetadata_Lorg_json_JSONObject_Handler")]
-		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? InvokeMetadata (global::Org.Json.JSONObject? p0)
+		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? InvokeMetadata (global::Org.Json.JSONObject? metadata)
 		{
 			const string __id = "metadata.(Lorg/json/JSONObject;)Lcom/braintreepayments/api/BrowserSwitchOptions;";
 			try {
 				var __args = stackalloc JniArgumentValue [1];
 				// A null argument is passed as a zero handle, which Java sees as null.
-				__args [0] = new JniArgumentValue (p0 is null ? IntPtr.Zero : p0.Handle);
+				__args [0] = new JniArgumentValue (metadata is null ? IntPtr.Zero : metadata.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Braintreepayments.Api.BrowserSwitchOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				// Keeps p0 reachable until the Java call returns, so its finalizer can't release
-				// the handle Java is still using.
-				GC.KeepAlive (p0);
+				// Keeps metadata reachable until the Java call returns, so its finalizer can't
+				// release the handle Java is still using.
+				GC.KeepAlive (metadata);
 			}
 		}
 
@@ -318,12 +318,12 @@ namespace Com.Braintreepayments.Api {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='requestCode' and count(parameter)=1 and parameter[1][@type='int']]"
 		[global::Android.Runtime.Register ("requestCode", "(I)Lcom/braintreepayments/api/BrowserSwitchOptions;", "GetInvokeRequestCode_IHandler")]
-		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? InvokeRequestCode (int p0)
+		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? InvokeRequestCode (int requestCode)
 		{
 			const string __id = "requestCode.(I)Lcom/braintreepayments/api/BrowserSwitchOptions;";
 			try {
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (p0);
+				__args [0] = new JniArgumentValue (requestCode);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Braintreepayments.Api.BrowserSwitchOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -349,21 +349,21 @@ namespace Com.Braintreepayments.Api {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='returnUrlScheme' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[global::Android.Runtime.Register ("returnUrlScheme", "(Ljava/lang/String;)Lcom/braintreepayments/api/BrowserSwitchOptions;", "GetInvokeReturnUrlScheme_Ljava_lang_String_Handler")]
-		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? InvokeReturnUrlScheme (string? p0)
+		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? InvokeReturnUrlScheme (string? returnUrlScheme)
 		{
 			const string __id = "returnUrlScheme.(Ljava/lang/String;)Lcom/braintreepayments/api/BrowserSwitchOptions;";
-			// Created before the try so the finally always deletes it. A null p0 yields a zero
-			// handle, passed to Java as null.
-			var native_p0 = JNIEnv.NewString (p0);
+			// Created before the try so the finally always deletes it. A null returnUrlScheme
+			// yields a zero handle, passed to Java as null.
+			var native_returnUrlScheme = JNIEnv.NewString (returnUrlScheme);
 			try {
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (native_p0);
+				__args [0] = new JniArgumentValue (native_returnUrlScheme);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Braintreepayments.Api.BrowserSwitchOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Local references are limited per native frame. Deleting this one keeps repeated
 				// calls from piling them up.
-				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_returnUrlScheme);
 			}
 		}
 
@@ -386,18 +386,18 @@ namespace Com.Braintreepayments.Api {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='url' and count(parameter)=1 and parameter[1][@type='android.net.Uri']]"
 		[global::Android.Runtime.Register ("url", "(Landroid/net/Uri;)Lcom/braintreepayments/api/BrowserSwitchOptions;", "GetInvokeUrl_Landroid_net_Uri_Handler")]
-		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? InvokeUrl (global::Android.Net.Uri? p0)
+		public unsafe virtual global::Com.Braintreepayments.Api.BrowserSwitchOptions? InvokeUrl (global::Android.Net.Uri? url)
 		{
 			const string __id = "url.(Landroid/net/Uri;)Lcom/braintreepayments/api/BrowserSwitchOptions;";
 			try {
 				var __args = stackalloc JniArgumentValue [1];
 				// A null Uri is sent as a zero handle, that is Java null.
-				__args [0] = new JniArgumentValue (p0 is null ? IntPtr.Zero : p0.Handle);
+				__args [0] = new JniArgumentValue (url is null ? IntPtr.Zero : url.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Braintreepayments.Api.BrowserSwitchOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Keeps the Uri wrapper alive through the Java call so its handle stays valid.
-				GC.KeepAlive (p0);
+				GC.KeepAlive (url);
 			}
 		}
 	}
