@@ -21,7 +21,7 @@ namespace BrowserSwitch.Tests {
 			Assert.Equal ("https://pay.example.org/checkout?cart=12", options.Url!.ToString ());
 			Assert.Equal (-7, options.RequestCode);
 			Assert.Equal ("org.example.shop", options.ReturnUrlScheme);
-			Assert.Equal ("{\"flow\":\"checkout\",\"items\":[1,2]}", options.Metadata.ToString ());
+			Assert.Equal ("{\"flow\":\"checkout\",\"items\":[1,2]}", options.Metadata!.ToString ());
 			Assert.True (options.IsLaunchAsNewTask);
 		}
 
@@ -68,7 +68,7 @@ namespace BrowserSwitch.Tests {
 			Assert.Equal (7, result.RequestCode);
 			Assert.Equal ("https://pay.example.org/checkout", result.RequestUrl!.ToString ());
 			Assert.Equal ("org.example.shop://return?token=ab12", result.DeepLinkUrl!.ToString ());
-			Assert.Equal ("{\"flow\":\"checkout\"}", result.RequestMetadata.ToString ());
+			Assert.Equal ("{\"flow\":\"checkout\"}", result.RequestMetadata!.ToString ());
 			var json = JsonDocument.Parse (result.ToJson ()!).RootElement;
 			Assert.Equal (BrowserSwitchHost.StatusSuccess, json.GetProperty ("status").GetInt32 ());
 			Assert.Equal (7, json.GetProperty ("requestCode").GetInt32 ());

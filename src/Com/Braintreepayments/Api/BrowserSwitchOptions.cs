@@ -107,7 +107,7 @@ namespace Com.Braintreepayments.Api {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchOptions']/method[@name='getMetadata' and count(parameter)=0]"
-		public virtual unsafe global::Org.Json.JSONObject Metadata {
+		public virtual unsafe global::Org.Json.JSONObject? Metadata {
 			[global::Android.Runtime.Register ("getMetadata", "()Lorg/json/JSONObject;", "GetGetMetadataHandler")]
 			get {
 				const string __id = "getMetadata.()Lorg/json/JSONObject;";

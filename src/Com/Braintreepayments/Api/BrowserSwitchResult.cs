@@ -120,7 +120,7 @@ namespace Com.Braintreepayments.Api {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='BrowserSwitchResult']/method[@name='getRequestMetadata' and count(parameter)=0]"
-		public virtual unsafe global::Org.Json.JSONObject RequestMetadata {
+		public virtual unsafe global::Org.Json.JSONObject? RequestMetadata {
 			[global::Android.Runtime.Register ("getRequestMetadata", "()Lorg/json/JSONObject;", "GetGetRequestMetadataHandler")]
 			get {
 				const string __id = "getRequestMetadata.()Lorg/json/JSONObject;";
