@@ -205,7 +205,7 @@ namespace Java.Interop {
 			return method (target, args);
 		}
 
-		/// <summary>One letter a parameter of "name.(params)return": Z, I or L.</summary>
+		/// <summary>One letter per parameter of "name.(params)return": Z, I or L.</summary>
 		static string ParameterKinds (string encodedMember)
 		{
 			var kinds = "";
