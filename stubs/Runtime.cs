@@ -190,10 +190,9 @@ namespace Java.Interop {
 		/// </summary>
 		object? Invoke (string encodedMember, global::Java.Lang.Object self, JniArgumentValue* parameters, bool nonvirtual = false)
 		{
-			var method = members.JniPeerType.Class.Find (encodedMember);
 			var target = (JavaObject) JavaVM.Deref (self.Handle)!;
-			if (!nonvirtual && self.GetType () == members.ManagedPeerType)
-				method = target.Class.Find (encodedMember);
+			var virtualCall = !nonvirtual && self.GetType () == members.ManagedPeerType;
+			var method = (virtualCall ? target.Class : members.JniPeerType.Class).Find (encodedMember);
 			var kinds = ParameterKinds (encodedMember);
 			var args = new object?[kinds.Length];
 			for (int n = 0; n < kinds.Length; n++)
